@@ -38,15 +38,15 @@ public static class Host
 	/// </summary>
 	static string Do(string[] words)
 	{
-		float seconds;
+		float number;
 		bool value;
 		GameObject target = words.Length > 1 ? GameObject.Find(words[1]) : null;
 		switch (words[0])
 		{
 			case "wait":
-				if (words.Length != 2 || !float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+				if (words.Length != 2 || !float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out number))
 					return "usage: wait SECONDS";
-				for (int i = (int)System.Math.Round(seconds / Engine.FrameLength); i > 0; i--)
+				for (int i = (int)System.Math.Round(number / Engine.FrameLength); i > 0; i--)
 					Engine.Frame();
 				return null;
 			case "keydown":
@@ -60,7 +60,7 @@ public static class Host
 				Engine.Frame();
 				return null;
 			case "move":
-				float[] xyz = words.Skip(2).Select(w => float.TryParse(w, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds) ? seconds : float.NaN).ToArray();
+				float[] xyz = words.Skip(2).Select(w => float.TryParse(w, NumberStyles.Float, CultureInfo.InvariantCulture, out number) ? number : float.NaN).ToArray();
 				if (xyz.Length != 3 || xyz.Any(float.IsNaN))
 					return "usage: move OBJECT X Y Z";
 				if (target == null)

@@ -1,9 +1,6 @@
 using System;
 
-/// <summary>
-/// dotnet run --project example: the game from its menu, one host event per line of standard
-/// input.
-/// </summary>
+// dotnet run --project example: the game from its menu, one host event per line of standard input.
 Console.Write(Host.Start());
 string line;
 while ((line = Console.ReadLine()) != null)
