@@ -157,8 +157,8 @@ public class GamePlay2Bull : MonoBehaviour {
 		   playerBloodbar.fillAmount = palyerhealth / 10;
 
 		// Levelint acts as a one-shot latch: the fail branch sets it to 1 so the fail coroutine
-		// starts once, not every frame. Levels 11 and 12 also set it on success, which keeps this
-		// branch from firing after a win there.
+		// starts once, not every frame. Each level also sets it on success, which keeps this
+		// branch from firing after a win.
 		if(palyerhealth<0 &&Levelint==0)
         {
 			// WaitForSeconds runs on scaled time, so at 0.3 the 2-second wait in
@@ -229,7 +229,11 @@ public class GamePlay2Bull : MonoBehaviour {
 		if (Application.loadedLevel == 13 && (TotalEnmyes <= 0 ) && palyerhealth > 0)
 		{
 			StartCoroutine(waitForLevelSuccessfull());
-			LevelComplete = true;
+			if (Levelint == 0)
+			{
+				LevelComplete = true;
+				Levelint = 1;
+			}
 			EnemyesLabel.text = TotalEnmyes + "0";
         
 			if (PlayerPrefs.GetInt("PPThirteen") < 13)
@@ -241,7 +245,11 @@ public class GamePlay2Bull : MonoBehaviour {
 		if (Application.loadedLevel == 14 && (TotalEnmyes <= 0) && palyerhealth > 0)
 		{
 			StartCoroutine(waitForLevelSuccessfull());
-			LevelComplete = true;
+			if (Levelint == 0)
+			{
+				LevelComplete = true;
+				Levelint = 1;
+			}
 			EnemyesLabel.text = TotalEnmyes + "0";
 			if (PlayerPrefs.GetInt("PPFourteen") < 14)
 			{
@@ -253,7 +261,11 @@ public class GamePlay2Bull : MonoBehaviour {
 		if (Application.loadedLevel == 15 && (TotalEnmyes <= 0) && palyerhealth > 0)
 		{
 			StartCoroutine(waitForLevelSuccessfull());
-			LevelComplete = true;
+			if (Levelint == 0)
+			{
+				LevelComplete = true;
+				Levelint = 1;
+			}
 			EnemyesLabel.text = TotalEnmyes + "0";
 			if (PlayerPrefs.GetInt("PPFifteen") < 15)
 			{
@@ -265,7 +277,11 @@ public class GamePlay2Bull : MonoBehaviour {
 		if (Application.loadedLevel == 16 && (TotalEnmyes <= 0) && palyerhealth > 0)
 		{
 			StartCoroutine(waitForLevelSuccessfull());
-			LevelComplete = true;
+			if (Levelint == 0)
+			{
+				LevelComplete = true;
+				Levelint = 1;
+			}
 			EnemyesLabel.text = TotalEnmyes + "0";
 			if (PlayerPrefs.GetInt("PPSixteen") < 16)
 			{
@@ -279,7 +295,11 @@ public class GamePlay2Bull : MonoBehaviour {
 		if (Application.loadedLevel == 17 && (TotalEnmyes <= 0) && palyerhealth > 0)
 		{
 			StartCoroutine(waitForLevelSuccessfull());
-			LevelComplete = true;
+			if (Levelint == 0)
+			{
+				LevelComplete = true;
+				Levelint = 1;
+			}
 			EnemyesLabel.text = TotalEnmyes + "0";
 			if (PlayerPrefs.GetInt("PPSeventeen") < 17)
 			{
@@ -291,7 +311,11 @@ public class GamePlay2Bull : MonoBehaviour {
 		if (Application.loadedLevel == 18 && (TotalEnmyes <= 0) && palyerhealth > 0)
 		{
 			StartCoroutine(waitForLevelSuccessfull());
-			LevelComplete = true;
+			if (Levelint == 0)
+			{
+				LevelComplete = true;
+				Levelint = 1;
+			}
 			EnemyesLabel.text = TotalEnmyes + "0";
 			if (PlayerPrefs.GetInt("PPEighteen") < 18)
 			{
@@ -303,7 +327,11 @@ public class GamePlay2Bull : MonoBehaviour {
 		if (Application.loadedLevel == 19 && (TotalEnmyes <= 0) && palyerhealth > 0)
 		{
 			StartCoroutine(waitForLevelSuccessfull());
-			LevelComplete = true;
+			if (Levelint == 0)
+			{
+				LevelComplete = true;
+				Levelint = 1;
+			}
 			EnemyesLabel.text = TotalEnmyes + "0";
 			if (PlayerPrefs.GetInt("PPNinteen") < 19)
 			{
@@ -316,7 +344,11 @@ public class GamePlay2Bull : MonoBehaviour {
 		{
 			// The last level shows the coming-soon panel in place of the success panel.
 			StartCoroutine(waitForLevelSuccessfull12());
-			LevelComplete = true;
+			if (Levelint == 0)
+			{
+				LevelComplete = true;
+				Levelint = 1;
+			}
 			EnemyesLabel.text = TotalEnmyes + "0";
 			if (PlayerPrefs.GetInt("PPTwenty") < 20)
 			{

@@ -33,6 +33,7 @@ public class RuleTests
 			Host.Run("EnemyDeadDecrement");
 		Assert.Contains("panels: CloudeHintPanel CommingSoonPanel\n", Host.Run("wait 3.1"));
 		Assert.Equal(20, PlayerPrefs.GetInt("PPTwenty"));
+		Assert.StartsWith("scene 20, timeScale 1\npanels: CommingSoonPanel\n", Host.Run("wait 130"));
 	}
 
 	[Fact]
