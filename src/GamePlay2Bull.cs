@@ -93,7 +93,7 @@ public class GamePlay2Bull : MonoBehaviour {
 
         
 		EnemyesLabel.text = TotalEnmyes + "";
-		palyerhealth = (float)(10);
+		palyerhealth = 10;
 		LevelFailed = false;
 		LevelComplete = false;
 		// Time.timeScale persists across scene loads, so it is reset here after a slowed or paused
@@ -135,13 +135,13 @@ public class GamePlay2Bull : MonoBehaviour {
 			 palyerhealth -= Time.deltaTime * 0.2f;
 
 		 if (Application.loadedLevel == 15)
-			 palyerhealth -= Time.deltaTime * 0.1f;;
+			 palyerhealth -= Time.deltaTime * 0.1f;
 
 		  if (Application.loadedLevel == 16)
-			 palyerhealth -= Time.deltaTime * 0.1f;;
+			 palyerhealth -= Time.deltaTime * 0.1f;
 		     
 		  if (Application.loadedLevel == 17)
-			palyerhealth -= Time.deltaTime * 0.10f;;
+			palyerhealth -= Time.deltaTime * 0.10f;
 
 
 		   if (Application.loadedLevel == 18)
