@@ -21,7 +21,7 @@ public class GamePlay2Bull : MonoBehaviour {
 	public GameObject KGFMAPSystemOBJ;
 	public GameObject Controlfreak;
 
-	int Levelint;
+	int LevelEndLatch;
 
 	// Use this for initialization
 	void Start () 
@@ -104,7 +104,7 @@ public class GamePlay2Bull : MonoBehaviour {
 		Controlfreak.SetActive (true);
 
 		ShowHintPanel = true;
-		Levelint = 0;
+		LevelEndLatch = 0;
 		
 		// These names must match the scene objects exactly, including their spelling, or Find
 		// returns null.
@@ -156,10 +156,10 @@ public class GamePlay2Bull : MonoBehaviour {
 		   // Health runs from 10 down, so 10 fills the bar and 5 half fills it.
 		   playerBloodbar.fillAmount = palyerhealth / 10;
 
-		// Levelint acts as a one-shot latch: the fail branch sets it to 1 so the fail coroutine
-		// starts once, not every frame. Each level also sets it on success, which keeps this
+		// LevelEndLatch is set to 1 once: the fail branch sets it so the fail coroutine starts once,
+		// not every frame. Each level also sets it on success, which keeps this
 		// branch from firing after a win.
-		if(palyerhealth<0 &&Levelint==0)
+		if(palyerhealth<0 &&LevelEndLatch==0)
         {
 			// WaitForSeconds runs on scaled time, so at 0.3 the 2-second wait in
 			// waitForLevelFailed lasts about 6.7 real seconds.
@@ -170,7 +170,7 @@ public class GamePlay2Bull : MonoBehaviour {
 			StartCoroutine( waitForLevelFailed());
   
 			 LevelFailed = true;
-			Levelint = 1;
+			LevelEndLatch = 1;
         }
 
 		if (LevelFailed || LevelComplete)
@@ -186,10 +186,10 @@ public class GamePlay2Bull : MonoBehaviour {
 
 			Time.timeScale = 0.3f;
 
-			                   if (Levelint == 0)
+			                   if (LevelEndLatch == 0)
 			                   {
 			                       LevelComplete = true;
-			                       Levelint = 1;
+			                       LevelEndLatch = 1;
 			                   }
 			
 			    // Appends a literal "0", so a count of 0 shows as "00".
@@ -211,10 +211,10 @@ public class GamePlay2Bull : MonoBehaviour {
 			
 			Time.timeScale = 0.3f;
 					
-					if (Levelint == 0)
+					if (LevelEndLatch == 0)
 					{
 						LevelComplete = true;
-						Levelint = 1;
+						LevelEndLatch = 1;
 					}
 
 			EnemyesLabel.text = TotalEnmyes +"0";
@@ -229,10 +229,10 @@ public class GamePlay2Bull : MonoBehaviour {
 		if (Application.loadedLevel == 13 && (TotalEnmyes <= 0 ) && palyerhealth > 0)
 		{
 			StartCoroutine(waitForLevelSuccessfull());
-			if (Levelint == 0)
+			if (LevelEndLatch == 0)
 			{
 				LevelComplete = true;
-				Levelint = 1;
+				LevelEndLatch = 1;
 			}
 			EnemyesLabel.text = TotalEnmyes + "0";
         
@@ -245,10 +245,10 @@ public class GamePlay2Bull : MonoBehaviour {
 		if (Application.loadedLevel == 14 && (TotalEnmyes <= 0) && palyerhealth > 0)
 		{
 			StartCoroutine(waitForLevelSuccessfull());
-			if (Levelint == 0)
+			if (LevelEndLatch == 0)
 			{
 				LevelComplete = true;
-				Levelint = 1;
+				LevelEndLatch = 1;
 			}
 			EnemyesLabel.text = TotalEnmyes + "0";
 			if (PlayerPrefs.GetInt("PPFourteen") < 14)
@@ -261,10 +261,10 @@ public class GamePlay2Bull : MonoBehaviour {
 		if (Application.loadedLevel == 15 && (TotalEnmyes <= 0) && palyerhealth > 0)
 		{
 			StartCoroutine(waitForLevelSuccessfull());
-			if (Levelint == 0)
+			if (LevelEndLatch == 0)
 			{
 				LevelComplete = true;
-				Levelint = 1;
+				LevelEndLatch = 1;
 			}
 			EnemyesLabel.text = TotalEnmyes + "0";
 			if (PlayerPrefs.GetInt("PPFifteen") < 15)
@@ -277,10 +277,10 @@ public class GamePlay2Bull : MonoBehaviour {
 		if (Application.loadedLevel == 16 && (TotalEnmyes <= 0) && palyerhealth > 0)
 		{
 			StartCoroutine(waitForLevelSuccessfull());
-			if (Levelint == 0)
+			if (LevelEndLatch == 0)
 			{
 				LevelComplete = true;
-				Levelint = 1;
+				LevelEndLatch = 1;
 			}
 			EnemyesLabel.text = TotalEnmyes + "0";
 			if (PlayerPrefs.GetInt("PPSixteen") < 16)
@@ -295,10 +295,10 @@ public class GamePlay2Bull : MonoBehaviour {
 		if (Application.loadedLevel == 17 && (TotalEnmyes <= 0) && palyerhealth > 0)
 		{
 			StartCoroutine(waitForLevelSuccessfull());
-			if (Levelint == 0)
+			if (LevelEndLatch == 0)
 			{
 				LevelComplete = true;
-				Levelint = 1;
+				LevelEndLatch = 1;
 			}
 			EnemyesLabel.text = TotalEnmyes + "0";
 			if (PlayerPrefs.GetInt("PPSeventeen") < 17)
@@ -311,10 +311,10 @@ public class GamePlay2Bull : MonoBehaviour {
 		if (Application.loadedLevel == 18 && (TotalEnmyes <= 0) && palyerhealth > 0)
 		{
 			StartCoroutine(waitForLevelSuccessfull());
-			if (Levelint == 0)
+			if (LevelEndLatch == 0)
 			{
 				LevelComplete = true;
-				Levelint = 1;
+				LevelEndLatch = 1;
 			}
 			EnemyesLabel.text = TotalEnmyes + "0";
 			if (PlayerPrefs.GetInt("PPEighteen") < 18)
@@ -327,10 +327,10 @@ public class GamePlay2Bull : MonoBehaviour {
 		if (Application.loadedLevel == 19 && (TotalEnmyes <= 0) && palyerhealth > 0)
 		{
 			StartCoroutine(waitForLevelSuccessfull());
-			if (Levelint == 0)
+			if (LevelEndLatch == 0)
 			{
 				LevelComplete = true;
-				Levelint = 1;
+				LevelEndLatch = 1;
 			}
 			EnemyesLabel.text = TotalEnmyes + "0";
 			if (PlayerPrefs.GetInt("PPNinteen") < 19)
@@ -343,11 +343,11 @@ public class GamePlay2Bull : MonoBehaviour {
 		if (Application.loadedLevel == 20 && (TotalEnmyes <= 0) && palyerhealth > 0)
 		{
 			// The last level shows the coming-soon panel in place of the success panel.
-			StartCoroutine(waitForLevelSuccessfull12());
-			if (Levelint == 0)
+			StartCoroutine(waitForLastLevelSuccessfull());
+			if (LevelEndLatch == 0)
 			{
 				LevelComplete = true;
-				Levelint = 1;
+				LevelEndLatch = 1;
 			}
 			EnemyesLabel.text = TotalEnmyes + "0";
 			if (PlayerPrefs.GetInt("PPTwenty") < 20)
@@ -419,7 +419,7 @@ if (ShowHintPanel){
 	
 	
 	
-	 IEnumerator waitForLevelSuccessfull12()
+	 IEnumerator waitForLastLevelSuccessfull()
 	{
 		admobnew.showinerstial();
 		yield return new WaitForSeconds(3);
