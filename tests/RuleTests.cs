@@ -5,14 +5,14 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules that the jobs rest on, and the lines that the start turns down.
+/// The rules that the game rests on, and the lines that the start turns down.
 /// </summary>
 public class RuleTests
 {
 	[Fact]
 	public void ProgressIsNeverLoweredAndOnlyItsOwnNumberHidesALock()
 	{
-		JobTests.Play();
+		GameTests.Play();
 		PlayerPrefs.SetInt("PPEleven", 15);
 		PlayerPrefs.SetInt("PPTwelve", 12);
 		Host.Run("Level11");
@@ -28,7 +28,7 @@ public class RuleTests
 	[Fact]
 	public void LastLevelWinShowsComingSoon()
 	{
-		JobTests.Play("Level20", "wait 0.02");
+		GameTests.Play("Level20", "wait 0.02");
 		for (int i = 0; i < 8; i++)
 			Host.Run("EnemyDeadDecrement");
 		Assert.Contains("panels: CloudeHintPanel CommingSoonPanel\n", Host.Run("wait 3.1"));
@@ -39,7 +39,7 @@ public class RuleTests
 	[Fact]
 	public void PauseHoldsTheHintUntilResume()
 	{
-		JobTests.Play("Level11", "wait 3", "PauseButton");
+		GameTests.Play("Level11", "wait 3", "PauseButton");
 		Assert.Contains("panels: PausedPanel CloudeHintPanel\n", Host.Run("wait 10"));
 		Host.Run("ResumeButton");
 		Assert.Contains("panels: GamePlayPanel CloudeHintPanel\n", Host.Run("wait 2.9"));
@@ -59,7 +59,7 @@ public class RuleTests
 	[Fact]
 	public void AgentDrawsANewPointOnlyWithinFiveUnits()
 	{
-		JobTests.Play("Level1", "wait 0.02");
+		GameTests.Play("Level1", "wait 0.02");
 		GameObject first = Target();
 		Move(first.transform.position + new Vector3(6f, 0f, 0f));
 		Host.Run("wait 0.2");
@@ -76,7 +76,7 @@ public class RuleTests
 	[Fact]
 	public void UnknownAndMalformedLinesAreSaidAndSkipped()
 	{
-		JobTests.Play("Level11", "wait 0.02");
+		GameTests.Play("Level11", "wait 0.02");
 		Assert.Equal("unknown name: Rate\n", Host.Run("Rate"));
 		Assert.Equal("usage: wait SECONDS\n", Host.Run("wait soon"));
 		Assert.Equal("no object Nobody\n", Host.Run("enter Nobody"));

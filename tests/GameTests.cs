@@ -5,9 +5,9 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// One test a job of ../shared/PLAN.md, each from a new start of the example, through its lines.
+/// One test for each thing the game does, each from a new start of the example, through its lines.
 /// </summary>
-public class JobTests
+public class GameTests
 {
 	/// <summary>
 	/// Starts the game anew, runs the lines and gives what the last one printed.
